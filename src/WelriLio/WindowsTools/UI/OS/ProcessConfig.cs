@@ -42,7 +42,8 @@ namespace WelriLio.WindowsTools.UI.OS
         }
         /// <summary>
         /// Text that is valid Base64 is decoded as UTF-8 JSON; any other text is parsed as plain
-        /// JSON. Any other failure is logged and gives an empty list, so Run starts nothing.
+        /// JSON. Any other failure is logged and gives an empty list, so Run starts nothing; so does
+        /// empty text, which decodes to no JSON at all.
         /// </summary>
         private static List<ProcessConfig> DeserializeProcessConfig(string base64OrJson)
         {
@@ -54,7 +55,7 @@ namespace WelriLio.WindowsTools.UI.OS
                 byte[] decompressedBytes = Convert.FromBase64String(base64OrJson);
                 string decompressedJson = Encoding.UTF8.GetString(decompressedBytes);
 
-                return serializer.Deserialize<List<ProcessConfig>>(decompressedJson);
+                return serializer.Deserialize<List<ProcessConfig>>(decompressedJson) ?? new List<ProcessConfig>();
             }
             catch (FormatException)
             {
