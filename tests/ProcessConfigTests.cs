@@ -21,6 +21,7 @@ public class ProcessConfigTests
         fromBase64.Run();
         // Process ids are handed out in rising order, so the one started first has the lower id.
         Assert.True(Pid(dir, "first") < Pid(dir, "second"));
+        Directory.Delete(dir, true);
     }
 
     private static int Pid(string dir, string file)
