@@ -11,7 +11,7 @@ public class ProcessConfigTests
     public void JsonAndItsBase64StartTheSameProcessesInOrder()
     {
         var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-        var json = "[{\"ProcessName\":\"sh\",\"Arguments\":\"-c \\\"echo $$ > second\\\"\",\"Order\":2,\"WorkingDir\":\"" + dir + "\"},"
+        var json = "[{\"ProcessName\":\"sh\",\"Arguments\":\"-c \\\"seq 20000 && seq 20000 >&2 && echo $$ > second\\\"\",\"Order\":2,\"WorkingDir\":\"" + dir + "\"},"
             + "{\"ProcessName\":\"sh\",\"Arguments\":\"-c \\\"echo $$ > first\\\"\",\"Order\":1,\"WorkingDir\":\"" + dir + "\"}]";
         var fromBase64 = new RunMultiProcessFromConfig(Convert.ToBase64String(Encoding.UTF8.GetBytes(json)));
         var fromJson = new RunMultiProcessFromConfig(json);

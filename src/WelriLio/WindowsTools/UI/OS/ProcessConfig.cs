@@ -97,6 +97,9 @@ namespace WelriLio.WindowsTools.UI.OS
                     CreateNoWindow = true
                 };
                 p.Start();
+                // Read both pipes to the end so a program with much output never blocks on a full one.
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
             }
             catch (Exception ex)
             {
