@@ -100,6 +100,9 @@ namespace WelriLio.WindowsTools.UI.OS
                 // Read both pipes to the end so a program with much output never blocks on a full one.
                 p.BeginOutputReadLine();
                 p.BeginErrorReadLine();
+                // Release the process's handle and pipes once it has exited.
+                p.Exited += (sender, e) => p.Dispose();
+                p.EnableRaisingEvents = true;
             }
             catch (Exception ex)
             {
