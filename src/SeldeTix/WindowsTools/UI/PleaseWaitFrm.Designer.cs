@@ -23,6 +23,11 @@ namespace SeldeTix.WindowsTools.UI
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The picture box does not dispose the image that the constructor loads from pw.gif.
+                pictureBox1?.Image?.Dispose();
+            }
             base.Dispose(disposing);
         }
 
