@@ -19,7 +19,7 @@ public partial class AutoCloseMessageBox : Form
     /// </summary>
     public static void Show(string text, string caption, int timeout)
     {
-        var form = new AutoCloseMessageBox();
+        using var form = new AutoCloseMessageBox();
         form.PrepareMessage(text, caption, timeout);
         form.ShowDialog();
     }
