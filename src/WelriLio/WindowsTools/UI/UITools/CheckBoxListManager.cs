@@ -38,6 +38,11 @@ public class CheckBoxListManager
     {
         try
         {
+            // Clear only removes the old checkboxes, so dispose them to free their window handles.
+            foreach (var checkBox in _panel.Controls.OfType<CheckBox>().ToList())
+            {
+                checkBox.Dispose();
+            }
             _panel.Controls.Clear();
             foreach (var data in _dataSource)
             {
