@@ -38,11 +38,10 @@ public class ThemeManager
         LMTextColor = ParseHexColor(lMTextColorHex);
     }
     /// <summary>
-    /// The three colours are background, button and text, whatever the parameter names say. Types
-    /// are matched exactly, so subclasses such as LinkLabel or FlowLayoutPanel are left unchanged,
-    /// though their children are still visited.
+    /// Types are matched exactly, so subclasses such as LinkLabel or FlowLayoutPanel are left
+    /// unchanged, though their children are still visited.
     /// </summary>
-    private void ChangeControlTheme(Control control, Color BlackColor, Color DimGrayColor, Color WhiteColor, Form callerForm)
+    private void ChangeControlTheme(Control control, Color backgroundColor, Color buttonsColor, Color textColor, Form callerForm)
     {
         try
         {
@@ -57,34 +56,34 @@ public class ThemeManager
             }
             if (control == callerForm)
             {
-                control.BackColor = BlackColor;
+                control.BackColor = backgroundColor;
             }
             if (control.GetType() == typeof(Button))
             {
-                control.ForeColor = WhiteColor;
-                control.BackColor = DimGrayColor;
+                control.ForeColor = textColor;
+                control.BackColor = buttonsColor;
                 var b = control as Button;
-                b.FlatAppearance.BorderColor = WhiteColor;
+                b.FlatAppearance.BorderColor = textColor;
                 b.FlatStyle = FlatStyle.Flat;
             }
             if (control.GetType() == typeof(Panel))
             {
-                control.BackColor = BlackColor;
+                control.BackColor = backgroundColor;
             }
             if (control.GetType() == typeof(Label))
             {
-                control.ForeColor = WhiteColor;
+                control.ForeColor = textColor;
             }
             if (control.GetType() == typeof(CheckBox))
             {
-                control.ForeColor = WhiteColor;
-                control.BackColor = BlackColor;
+                control.ForeColor = textColor;
+                control.BackColor = backgroundColor;
             }
             // Each level has its own try, so a failure in one child is logged and its siblings are
             // still themed.
             foreach (Control item in control.Controls)
             {
-                ChangeControlTheme(item, BlackColor, DimGrayColor, WhiteColor, callerForm);
+                ChangeControlTheme(item, backgroundColor, buttonsColor, textColor, callerForm);
             }
         }
         catch (Exception ex)
