@@ -52,10 +52,10 @@ namespace WelriLio.WindowsTools.UI.OS
             try
             {
                 // Try to decode as Base64
-                byte[] decompressedBytes = Convert.FromBase64String(base64OrJson);
-                string decompressedJson = Encoding.UTF8.GetString(decompressedBytes);
+                byte[] decodedBytes = Convert.FromBase64String(base64OrJson);
+                string decodedJson = Encoding.UTF8.GetString(decodedBytes);
 
-                return serializer.Deserialize<List<ProcessConfig>>(decompressedJson) ?? new List<ProcessConfig>();
+                return serializer.Deserialize<List<ProcessConfig>>(decodedJson) ?? new List<ProcessConfig>();
             }
             catch (FormatException)
             {
