@@ -37,14 +37,14 @@ public partial class PleaseWaitFrm : Form
     /// the bar's 0 to 100 range throws, which also leaves the label unchanged, and the error is
     /// only logged. The label shows two decimals, e.g. 42.5 becomes "42.50/100".
     /// </summary>
-    public void SetProgress(double process)
+    public void SetProgress(double percent)
     {
         try
         {
             this.Invoke(new MethodInvoker(() =>
             {
-                progressBar1.Value = (int)process;
-                Precentlabel.Text = process.ToString("F2") + "/100";
+                progressBar1.Value = (int)percent;
+                Precentlabel.Text = percent.ToString("F2") + "/100";
             }));
         }
         catch (Exception ex)
